@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class UIclear : MonoBehaviour {
+
+/// <summary>
+/// Countdown in seconds; the object destroys itself once this is no longer above zero.
+/// </summary>
+public float ClearTime=5f;
+	private void update () {
+		if(ClearTime>0)
+		ClearTime-=Time.deltaTime;
+		else
+			Destroy(gameObject);
+	
+	}
+	
+
+}
