@@ -6,7 +6,7 @@ public class UIclear : MonoBehaviour {
 /// Countdown in seconds; the object destroys itself once this is no longer above zero.
 /// </summary>
 public float ClearTime=5f;
-	private void update () {
+	private void Update () {
 		if(ClearTime>0)
 		ClearTime-=Time.deltaTime;
 		else
