@@ -92,10 +92,11 @@ public class LevelTests : OyunTesti
             Assert.Equal(1, PlayerPrefs.GetInt("lvl_" + (level + 1)));
         }
         Dil("en-US");
+        PlayerPrefs.SetInt("lvl_21", 0);
         Sahne("lvl_20");
         Kur<LevelFinish>().gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "karakter" }.AddComponent<Collider>());
         Host.Frame();
-        Assert.Equal("Finish", Application.loadedLevelName);
+        Assert.Equal(("Finish", 1), (Application.loadedLevelName, PlayerPrefs.GetInt("lvl_21")));
     }
 
     [Fact]

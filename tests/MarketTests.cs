@@ -71,7 +71,7 @@ public class MarketTests : OyunTesti
             PlayerPrefs.SetInt("ElmasSayisi", fiyatlar[i]);
             Host.Frame();
             secimler[i]();
-            Assert.Equal((1, 0), (PlayerPrefs.GetInt("krktr" + i), PlayerPrefs.GetInt("ElmasSayisi")));
+            Assert.Equal((1, 0, true), (PlayerPrefs.GetInt("krktr" + i), PlayerPrefs.GetInt("ElmasSayisi"), market.satinAlindi.activeSelf));
             Host.Frame();
         }
         foreach (var onceki in secimler)

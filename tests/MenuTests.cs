@@ -106,7 +106,7 @@ public class MenuTests : OyunTesti
             return (QualitySettings.GetQualityLevel(), ayar.qualityText.text);
         }).ToList();
         Assert.Equal(Enumerable.Range(0, 6), etiketler.Select(e => e.Item1));
-        Assert.Equal(6, etiketler.Select(e => e.text).Distinct().Count());
+        Assert.Equal(6, etiketler.Select(e => e.text).Distinct().Count(t => t != null));
         Assert.Equal(kalite, etiketler[2].text);
         var metinler = new object[] { menu, ad, pause, market }.SelectMany(s => s.GetType().GetFields()
             .Where(f => f.FieldType == typeof(Text) && f.Name != "Baslik_Text").Select(f => (f.Name, Yazi(s, f.Name))));
