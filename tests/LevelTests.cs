@@ -65,8 +65,7 @@ public class LevelTests : OyunTesti
         Sahne("lvl_1");
         var cikis = Kur<LevelFinish>();
         cikis.LoadingScreen.SetActive(false);
-        var top = new GameObject { tag = "karakter" }.AddComponent<Collider>();
-        cikis.gameObject.SendMessage("OnTriggerEnter", top);
+        Temas(cikis, "karakter");
         Assert.Equal((1, true), (PlayerPrefs.GetInt("lvl_2"), cikis.LoadingScreen.activeSelf));
         Host.Frame();
         Assert.Equal(("lvl_2", 0), (Application.loadedLevelName, PlayerPrefs.GetInt("lvl_3")));
@@ -80,12 +79,12 @@ public class LevelTests : OyunTesti
             Dil(level == 20 ? "tr-TR" : "en-US");
             Sahne("lvl_" + level);
             var cikis = Kur<LevelFinish>();
-            cikis.gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "Elmas" }.AddComponent<Collider>());
+            Temas(cikis, "Elmas");
             Host.Frame();
             Assert.Equal("lvl_" + level, Application.loadedLevelName);
             cikis = Kur<LevelFinish>();
             cikis.LoadingScreen.SetActive(false);
-            cikis.gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "karakter" }.AddComponent<Collider>());
+            Temas(cikis, "karakter");
             Assert.True(cikis.LoadingScreen.activeSelf);
             Host.Frame();
             Assert.Equal(level == 20 ? "Bitti" : "lvl_" + (level + 1), Application.loadedLevelName);
@@ -94,7 +93,7 @@ public class LevelTests : OyunTesti
         Dil("en-US");
         PlayerPrefs.SetInt("lvl_21", 0);
         Sahne("lvl_20");
-        Kur<LevelFinish>().gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "karakter" }.AddComponent<Collider>());
+        Temas(Kur<LevelFinish>(), "karakter");
         Host.Frame();
         Assert.Equal(("Finish", 1), (Application.loadedLevelName, PlayerPrefs.GetInt("lvl_21")));
     }
@@ -103,15 +102,14 @@ public class LevelTests : OyunTesti
     public void InfoScreenShowsForFourSecondsOfCountdownAndPausesOnTheCharacter()
     {
         var bilgi = Kur<lvl1_anim>();
-        var top = new GameObject { tag = "karakter" }.AddComponent<Collider>();
         bilgi.Bilgi_ekran.SetActive(false);
         Host.Run(3f);
         Assert.True(bilgi.Bilgi_ekran.activeSelf);
-        bilgi.gameObject.SendMessage("OnTriggerEnter", top);
-        bilgi.gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "Elmas" }.AddComponent<Collider>());
+        Temas(bilgi, "karakter");
+        Temas(bilgi, "Elmas");
         Host.Run(5f);
         Assert.True(bilgi.Bilgi_ekran.activeSelf);
-        bilgi.gameObject.SendMessage("OnTriggerEnter", top);
+        Temas(bilgi, "karakter");
         Host.Run(1.1f);
         Assert.False(bilgi.Bilgi_ekran.activeSelf);
     }

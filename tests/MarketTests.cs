@@ -24,7 +24,7 @@ public class MarketTests : OyunTesti
         var ses = oyuncu.gameObject.AddComponent<AudioSource>();
         Host.Frame();
         var elmas = new GameObject { tag = "Elmas" }.AddComponent<Collider>();
-        oyuncu.gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = "Finish" }.AddComponent<Collider>());
+        Temas(oyuncu, "Finish");
         oyuncu.gameObject.SendMessage("OnTriggerEnter", elmas);
         Host.Frame();
         Assert.Equal(("5", 5), (oyuncu.ElmaslarinText.text, PlayerPrefs.GetInt("ElmasSayisi")));

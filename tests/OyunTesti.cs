@@ -32,6 +32,10 @@ public abstract class OyunTesti
         return script;
     }
 
+    /// <summary>Sends the trigger that physics would when a collider with the tag reaches the script's object.</summary>
+    protected static void Temas(Component hedef, string tag) =>
+        hedef.gameObject.SendMessage("OnTriggerEnter", new GameObject { tag = tag }.AddComponent<Collider>());
+
     /// <summary>Loads the scene as the engine does, at the end of a frame.</summary>
     protected static void Sahne(string name)
     {
