@@ -39,7 +39,7 @@ namespace UnityEngine
         /// <summary>A fresh start: no objects, no prefs, no scene, time from zero.</summary>
         public static void Reset()
         {
-            objects.Clear();
+            foreach (var g in objects.ToList()) Object.Destroy(g);
             routines.Clear();
             PlayerPrefs.DeleteAll();
             KeysDown.Clear();

@@ -155,19 +155,24 @@ public class LevelTests : OyunTesti
     }
 
     [Fact]
-    public void MenuMusicStaysOnlyInScenesOneAndTwo()
+    public void MenuMusicStaysOnlyInScenesOneAndTwoAndPlaysOnce()
     {
         Sahne("acilismenu");
         var muzik1 = Kur<musicdestroy>();
         Host.Frame();
         Sahne("selectmenu");
-        var muzik2 = Kur<musicdestroy>();
+        var kopya = Kur<musicdestroy>();
         Host.Frame();
         Sahne("acilismenu");
-        Assert.True(muzik1 && muzik2);
+        Assert.True(muzik1);
+        Assert.False(kopya);
         Sahne("lvl_1");
         Host.Frame();
-        Assert.False(muzik1 || muzik2);
+        Assert.False(muzik1);
+        Sahne("selectmenu");
+        var muzik2 = Kur<musicdestroy>();
+        Host.Frame();
+        Assert.True(muzik2);
     }
 
     [Fact]
