@@ -1,21 +1,14 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class Goruntu : UnityEngine.MonoBehaviour
+public class Goruntu : MonoBehaviour
 {
-    public Goruntu()
-    {
-    }
-
     public virtual void OnGUI()
     {
         // Shows the raw quality level index, not its name; the index comes from the project's
         // quality settings list.
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, (float)10, (float)400, (float)50), "Mevcut Görüntü Seviyeniz: " + UnityEngine.QualitySettings.GetQualityLevel());
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)60, (float)200, (float)50), "BACK"))
-            UnityEngine.Application.LoadLevel("menu");
-    }
-
-    public virtual void Main()
-    {
+        GUI.Label(new Rect(10, 10, 400, 50), "Mevcut Görüntü Seviyeniz: " + QualitySettings.GetQualityLevel());
+        if (GUI.Button(new Rect(10, 60, 200, 50), "BACK"))
+            Application.LoadLevel("menu");
     }
 }

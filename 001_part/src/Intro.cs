@@ -1,41 +1,28 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class İntro : UnityEngine.MonoBehaviour
+public class İntro : MonoBehaviour
 {
-    public UnityEngine.Texture2D fadeTexture;
+    public Texture2D fadeTexture;
 
-    public float fadeSpeed;
+    public float fadeSpeed = 0.2f;
 
-    public int drawDepth;
+    public int drawDepth = -1000;
 
-    private float alpha;
+    private float alpha = 1;
 
-    private int fadeDir;
-
-    public İntro()
-    {
-        this.fadeSpeed = 0.2f;
-        this.drawDepth = -1000;
-        this.alpha = 1;
-        this.fadeDir = -1;
-    }
+    private int fadeDir = -1;
 
     public virtual void OnGUI()
     {
         // Alpha starts at 1 and falls at fadeSpeed per second, so 0.2 gives a five-second fade to
         // clear, clamped to 0..1.
-        float num = this.alpha + this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
-        this.alpha = UnityEngine.Mathf.Clamp01(num);
-        float num2 = this.alpha;
-        UnityEngine.Color color = UnityEngine.GUI.color;
-        color.a = num2;
-        UnityEngine.GUI.color = color;
+        this.alpha = Mathf.Clamp01(this.alpha + this.fadeDir * this.fadeSpeed * Time.deltaTime);
+        Color color = GUI.color;
+        color.a = this.alpha;
+        GUI.color = color;
         // A depth of -1000 draws this texture in front of other GUI layers.
-        UnityEngine.GUI.depth = this.drawDepth;
-        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), (UnityEngine.Texture)this.fadeTexture);
-    }
-
-    public virtual void Main()
-    {
+        GUI.depth = this.drawDepth;
+        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.fadeTexture);
     }
 }

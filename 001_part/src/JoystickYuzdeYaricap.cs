@@ -1,30 +1,22 @@
 using System;
+using UnityEngine;
 /// <summary>
 /// Sets the joystick's movement radius as a fraction of screen height, or of width when
 /// referansYukseklikMi is false. Needs a JoystickUI on the same object. Example: 0.1 on a 1080-high
 /// screen gives 108.
 /// </summary>
 [Serializable]
-public class JoystickYuzdeYaricap : UnityEngine.MonoBehaviour
+public class JoystickYuzdeYaricap : MonoBehaviour
 {
     public float yaricapYuzde;
 
-    public bool referansYukseklikMi;
-
-    public JoystickYuzdeYaricap()
-    {
-        this.referansYukseklikMi = true;
-    }
+    public bool referansYukseklikMi = true;
 
     public virtual void Start()
     {
         if (this.referansYukseklikMi)
-            ((JoystickUI)((UnityEngine.Component)this).GetComponent(typeof(JoystickUI))).hareketAlaniYaricap = (float)UnityEngine.Screen.height * this.yaricapYuzde;
+            this.GetComponent<JoystickUI>().hareketAlaniYaricap = Screen.height * this.yaricapYuzde;
         else
-            ((JoystickUI)((UnityEngine.Component)this).GetComponent(typeof(JoystickUI))).hareketAlaniYaricap = (float)UnityEngine.Screen.width * this.yaricapYuzde;
-    }
-
-    public virtual void Main()
-    {
+            this.GetComponent<JoystickUI>().hareketAlaniYaricap = Screen.width * this.yaricapYuzde;
     }
 }
