@@ -14,7 +14,7 @@ public class krkHareket : MonoBehaviour {
 	/// Needs a main camera with a parent, a JoystickUI and a Rigidbody on this object.
 	/// </summary>
 	void Start () {
-        kameraParentObjesi = Camera.main.transform.parent;;
+        kameraParentObjesi = Camera.main.transform.parent;
         joystick = GetComponent<JoystickUI>();
         // Not exclusive: the last krktrSec flag equal to 1 decides gucMiktari; with none set the
         // inspector value is kept.
@@ -44,12 +44,10 @@ public class krkHareket : MonoBehaviour {
         Vector3 konum = transform.position;
         // Pushing half a unit above the centre gives torque as well as push.
         konum.y += 0.5f;
-        Vector2 borhameket = Vector2.zero;
-
-        borhameket = joystick.sonuc;
+        Vector2 girdi = joystick.sonuc;
 
         // Each joystick axis is applied as its own force, so diagonal input adds both components.
-        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.right * borhameket.x * gucMiktari, konum);
-        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.forward * borhameket.y * gucMiktari, konum);
+        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.right * girdi.x * gucMiktari, konum);
+        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.forward * girdi.y * gucMiktari, konum);
 	}
 }

@@ -16,7 +16,7 @@ public class kupHareket : MonoBehaviour
     /// </summary>
     void Start()
     {
-        kameraParentObjesi = Camera.main.transform.parent; ;
+        kameraParentObjesi = Camera.main.transform.parent;
         joystick = GetComponent<JoystickUI>();
         // Checked in order and not exclusive: if several krktrSec flags are 1, the last matching
         // one wins. If none is set, the inspector value stays.
@@ -48,13 +48,11 @@ public class kupHareket : MonoBehaviour
         // Force is applied half a unit above the centre, so pushing also adds spin and the ball
         // rolls.
         konum.y += 0.5f;
-        Vector2 borhameket = Vector2.zero;
-
-        borhameket = joystick.sonuc;
+        Vector2 girdi = joystick.sonuc;
 
         // Right and forward come from the camera parent, so joystick up moves away from the view;
         // x 1 with gucMiktari 10 adds 10 units of force along right.
-        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.right * borhameket.x * gucMiktari, konum);
-        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.forward * borhameket.y * gucMiktari, konum);
+        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.right * girdi.x * gucMiktari, konum);
+        GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.forward * girdi.y * gucMiktari, konum);
     }
 }
