@@ -207,7 +207,7 @@ public class MarketPrefabs : MonoBehaviour {
 	/// </summary>
 	public void ParaEksilt100 (){
 		
-		if (PlayerPrefs.GetInt ("krktr4")==0 & marketElmasSayi>=100) {
+		if (PlayerPrefs.GetInt ("krktr4")==0 && marketElmasSayi>=100) {
 			PlayerPrefs.SetInt ("ElmasSayisi", marketElmasSayi-100);
 			PlayerPrefs.SetInt("krktr4",1);
 			satinAlindi.SetActive (true);
